@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.TestRoomBill.Localization;
+
+public class TestRoomBillResource;

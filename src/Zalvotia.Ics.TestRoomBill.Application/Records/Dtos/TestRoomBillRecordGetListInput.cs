@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.TestRoomBill.Records.Dtos;
+
+public class TestRoomBillRecordGetListInput : TestRoomBillRecordBaseDto;

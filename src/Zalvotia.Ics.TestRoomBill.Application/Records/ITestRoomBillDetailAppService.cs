@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.TestRoomBill.Records;
+
+public interface ITestRoomBillDetailAppService;

@@ -1,0 +1,5 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.TestRoomBill;
+
+public class TestRoomBillApplicationContractsModule : AbpModule;
