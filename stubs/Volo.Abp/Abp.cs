@@ -1,4 +1,4 @@
-// Stands in for ABP (Volo.Abp), which no registry here serves.
+// Stands in for ABP, which no registry here serves.
 using System.Linq.Expressions;
 using AutoMapper;
 using Microsoft.EntityFrameworkCore;
@@ -39,7 +39,7 @@ namespace Volo.Abp.Domain.Entities
     public static class EntityHelper
     {
         public static void TrySetId<TKey>(Entity<TKey> entity, Func<TKey> idFactory, bool checkForDisableIdGenerationAttribute) =>
-            entity.Id = EqualityComparer<TKey>.Default.Equals(entity.Id, default) ? idFactory() : entity.Id;
+            entity.Id = Equals(entity.Id, default(TKey)) ? idFactory() : entity.Id;
     }
 }
 namespace Volo.Abp.Domain.Repositories

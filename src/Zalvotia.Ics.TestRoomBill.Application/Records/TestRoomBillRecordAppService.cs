@@ -61,9 +61,10 @@ namespace Zalvotia.Ics.TestRoomBill.Records
         protected override async Task MapToEntityAsync(CreateUpdateTestRoomBillRecordDto updateInput, TestRoomBillRecord entity)
         {
             ObjectMapper.Map(updateInput, entity);
-            var detailRecords = await _detailRepository.GetListAsync(_ => _.RecordId == entity.Id);
+            var detailRecords = (await _detailRepository.GetListAsync(_ => _.RecordId == entity.Id)).OrderBy(_ => _.Num).Take(updateInput.Details.Count).ToList();
             for (int i = 0; i < updateInput.Details.Count; i++)
             {
+                if (i == detailRecords.Count) detailRecords.Add(new());
                 ObjectMapper.Map(updateInput.Details[i], detailRecords[i]);
             }
             entity.Details = detailRecords;
