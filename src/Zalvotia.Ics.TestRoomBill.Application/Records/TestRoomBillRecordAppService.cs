@@ -32,7 +32,7 @@ namespace Zalvotia.Ics.TestRoomBill.Records
 
         protected override async Task<IQueryable<TestRoomBillRecord>> CreateFilteredQueryAsync(TestRoomBillRecordGetListInput input)
         {
-            var query = (await base.CreateFilteredQueryAsync(input))
+            return (await base.CreateFilteredQueryAsync(input))
                .WhereIf(input.EntrustSerialNumber != null, x => x.EntrustSerialNumber == input.EntrustSerialNumber)
                .WhereIf(input.EntrustNumber != null, x => x.EntrustNumber == input.EntrustNumber)
                .WhereIf(input.ProjectNumber != null, x => x.ProjectNumber == input.ProjectNumber)
@@ -44,7 +44,6 @@ namespace Zalvotia.Ics.TestRoomBill.Records
                .WhereIf(input.SampleBillNo != null, x => x.SampleBillNo == input.SampleBillNo)
                .WhereIf(input.SampleName != null, x => x.SampleName == input.SampleName)
                .WhereIf(input.ReportNumber != null, x => x.ReportNumber == input.ReportNumber);
-            return query;
         }
 		protected override async Task<TestRoomBillRecord> MapToEntityAsync(CreateUpdateTestRoomBillRecordDto createInput)
         {
