@@ -71,9 +71,9 @@ namespace Zalvotia.Ics.TestRoomBill.Records
 
         protected override async Task<TestRoomBillRecord> GetEntityByIdAsync(Guid id)
         {
-            var dto = await Repository.GetAsync(id);
-            dto.Details = dto.Details.OrderBy(_ => _.Num).ToList();
-            return dto;
+            var entity = await Repository.GetAsync(id);
+            entity.Details = entity.Details.OrderBy(_ => _.Num).ToList();
+            return entity;
         }
     }
 }
